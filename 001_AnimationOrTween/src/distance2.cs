@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class distance2 : MonoBehaviour 
+{
+
+	float distnce3;
+	public GameObject target;
+	public float id;
+	public static bool check1 = false;
+	public GameObject[] animals;
+
+	void Start ()
+	{
+		id = PlayerPrefs.GetInt ("animals");
+
+		if (id == 0) {
+			target = animals [0];
+		}
+
+		if (id ==1) {
+			target = animals [1];
+		}
+
+		if (id == 2) {
+			target = animals [2];
+		}
+
+	}
+
+	void Update ()
+	{
+
+		distnce3 = Vector3.Distance (transform.position, target.transform.position);
+		if (distnce3 <= 30) {
+
+			transform.gameObject.GetComponent<hoMove> ().enabled = true;
+			transform.gameObject.animation.CrossFade ("Move_Walk225");
+		}
+	}
+}
