@@ -20,11 +20,11 @@ public class ItemSelectionScript : MonoBehaviour
     }
     public void OnSelectClick()
     {
-        Application.LoadLevel("LevelSelectionScene");
+        Application.LoadLevel("UILevelSelection");
     }
     public void OnBackClick()
     {
-        Application.LoadLevel("MainMenuScene");
+        Application.LoadLevel("UIMainMenu");
     }
     public void OnForwardClick()
     {

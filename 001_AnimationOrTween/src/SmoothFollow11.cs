@@ -9,6 +9,7 @@ public class SmoothFollow11 : MonoBehaviour
 
     float id;
     public Transform target;
+    public GameObject[] animals;
     public float distance = 23.29f;
     public float height = 9.64f;
     public float heightDamping = 2.0f;
@@ -19,7 +20,52 @@ public class SmoothFollow11 : MonoBehaviour
     {}
 
     public void SetTarget()
-    {}
+    {
+        target = animals[(int)id].transform;
+    }
+
+    // animal_select sends the chosen animal, UINController's camera button the views.
+    void Animal1()
+    {
+        id = 0;
+        SetTarget();
+    }
+
+    void Animal2()
+    {
+        id = 1;
+        SetTarget();
+    }
+
+    void Animal3()
+    {
+        id = 2;
+        SetTarget();
+    }
+
+    void view1()
+    {
+        distance = 15f;
+        height = 6f;
+    }
+
+    void view2()
+    {
+        distance = 35f;
+        height = 15f;
+    }
+
+    void view3()
+    {
+        distance = 8f;
+        height = 3f;
+    }
+
+    void view4()
+    {
+        distance = 23.29f;
+        height = 9.64f;
+    }
 
     /// <summary>
     /// LateUpdate runs after the target has moved this frame, which avoids a one-frame lag.

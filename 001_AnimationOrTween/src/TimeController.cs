@@ -54,8 +54,7 @@ public class TimeController : MonoBehaviour
         timeToCompleteLevel = timeToCompleteLevels[Application.loadedLevel];     
         checkIt = false;
         isTimeOver = false;
-        // Starts true, so the Escape pause below only fires once something sets it false.
-        isGamePaused = true;
+        isGamePaused = false;
     }
     // Update is called once per frame
     void Update()

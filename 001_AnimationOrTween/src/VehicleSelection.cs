@@ -59,7 +59,7 @@ public class VehicleSelection : MonoBehaviour
 			} else {
 				BuyMsg.text = "You can not buy this Elephent";
 			}
-		} else if (PlayerPrefs.GetInt ("animals") == 2 && PlayerPrefs.GetInt ("TruckBuyStatus") != 2) {
+		} else if (PlayerPrefs.GetInt ("animals") == 2 && PlayerPrefs.GetInt ("TruckBuyStatus2") != 2) {
 
 			if (PlayerPrefs.GetInt ("PocketMoney") >= priceorange) {
 				PlayerPrefs.SetInt ("PocketMoney", PlayerPrefs.GetInt ("PocketMoney") - priceorange);
