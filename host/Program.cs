@@ -96,12 +96,7 @@ public static class Host
 				Number(argument, Engine.Slider);
 				break;
 			case "call":
-				var receiver = Find(name);
-				if (receiver)
-				{
-					receiver.SendMessage(last);
-					Engine.Frame();
-				}
+				Engine.Frame(() => Find(name)?.SendMessage(last));
 				break;
 			case "show":
 				Show(screen);
@@ -146,20 +141,18 @@ public static class Host
 	}
 
 	/// <summary>As Unity's Button: only an active, interactable button runs what its scene wired to onClick.</summary>
-	static void Click(string name)
+	static void Click(string name) => Engine.Frame(() =>
 	{
 		var button = Engine.Objects.Where(g => g.name == name && g.activeInHierarchy).Select(g => g.GetComponent<Button>()).FirstOrDefault(b => b != null);
 		if (button == null)
 		{
 			Say("no active button named " + name);
-			return;
 		}
-		if (button.interactable && button.enabled)
+		else if (button.interactable && button.enabled)
 		{
 			button.onClick.Invoke();
 		}
-		Engine.Frame();
-	}
+	});
 
 	static void Show(TextWriter screen)
 	{
@@ -167,6 +160,10 @@ public static class Host
 		foreach (var g in Engine.Objects.Where(g => g.activeInHierarchy))
 		{
 			var parts = new List<string> { Path(g.transform), "[" + g.tag + "]", g.transform.position.ToString() };
+			if (g.transform.eulerAngles.ToString() != Vector3.zero.ToString())
+			{
+				parts.Add("rotation " + g.transform.eulerAngles);
+			}
 			if (g.transform.localScale.x != 1)
 			{
 				parts.Add("scale x " + g.transform.localScale.x.ToString("F3", CultureInfo.InvariantCulture));
