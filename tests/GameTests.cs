@@ -181,7 +181,7 @@ public class GameTests
 		Assert.Equal(8, Pref("cash"));
 		Run("wait 0.4", "axis Vertical 0", "wait 0.1");
 		Assert.Equal("18", Text("Score"));
-		Assert.True(Get<Animator>("L200-FBX").GetBool("destroyL200Truck"));
+		Assert.Contains("destroyL200Truck=True", Get<Animator>("L200-FBX").ToString());
 
 		Level1();
 		Run("axis Horizontal 1", "wait 0.85", "axis Horizontal 0", "wait 0.1", "click fire");

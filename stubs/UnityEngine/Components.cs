@@ -59,13 +59,11 @@ namespace UnityEngine
 
 	public class Collision
 	{
-		internal Collision(Collider collider, Vector3 relativeVelocity)
+		internal Collision(Vector3 relativeVelocity)
 		{
-			this.collider = collider;
 			impactForceSum = relativeVelocity;
 		}
 
-		public Collider collider { get; }
 		public Vector3 impactForceSum { get; }
 	}
 
@@ -87,7 +85,6 @@ namespace UnityEngine
 
 		public void Play(string stateName) => state = stateName;
 		public void SetBool(string name, bool value) => bools[name] = value;
-		public bool GetBool(string name) => bools.TryGetValue(name, out var value) && value;
 
 		public override string ToString() =>
 			"animator" + (state == null ? "" : " " + state) + " speed " + speed + string.Concat(bools.Select(b => " " + b.Key + "=" + b.Value));

@@ -143,7 +143,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider { get; internal set; }
-		public float distance { get; internal set; }
 	}
 
 	public static class Physics
@@ -167,7 +166,7 @@ namespace UnityEngine
 				if (distance < nearest)
 				{
 					nearest = distance;
-					hitInfo = new RaycastHit { collider = collider, distance = distance };
+					hitInfo = new RaycastHit { collider = collider };
 				}
 			}
 			return hitInfo.collider != null;
