@@ -132,16 +132,11 @@ namespace UnityEngine
 			string.Format(CultureInfo.InvariantCulture, "RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
 	}
 
+	/// <summary>Where a GUI control would be drawn; with no screen nothing reads it.</summary>
 	public struct Rect
 	{
-		public float x, y, width, height;
-
 		public Rect(float x, float y, float width, float height)
 		{
-			this.x = x;
-			this.y = y;
-			this.width = width;
-			this.height = height;
 		}
 	}
 
