@@ -28,7 +28,7 @@ public class UINController : MonoBehaviour
         // Read once per scene. Completion compares against these values.
         unLockedLevels = PlayerPrefs.GetInt("unlockedLevels");
         levelNo = PlayerPrefs.GetInt("levelNumber");
-        scoreValue = PlayerPrefs.GetInt("GameScore");
+        scoreValue = PlayerPrefs.GetInt("cash");
         scoreText.text = PlayerPrefs.GetInt("cash").ToString();
         i = 0;
         AdsManager.loadChartboostIntrestitial();
@@ -89,7 +89,7 @@ public class UINController : MonoBehaviour
         {
             isMessageShown = true;
             Time.timeScale = 0;
-            scoreValue = PlayerPrefs.GetInt("GameScore");
+            scoreValue = PlayerPrefs.GetInt("cash");
             pausedScoreText.text = scoreValue.ToString();
             gamePlay.SetActive(false);
             gamePaused.SetActive(true);
@@ -100,7 +100,7 @@ public class UINController : MonoBehaviour
             AdsManager.showChartboostIntrestitial();
             isMessageShown = true;
             Time.timeScale = 0;
-            scoreValue = PlayerPrefs.GetInt("GameScore");
+            scoreValue = PlayerPrefs.GetInt("cash");
             completedScoreText.text = scoreValue.ToString();
             levelCompleted.SetActive(true);
             gamePlay.SetActive(false);
@@ -119,7 +119,7 @@ public class UINController : MonoBehaviour
             AdsManager.showChartboostIntrestitial();
             isMessageShown = true;
             Time.timeScale = 0;
-            scoreValue = PlayerPrefs.GetInt("GameScore");
+            scoreValue = PlayerPrefs.GetInt("cash");
             failedScoreText.text = scoreValue.ToString();
             levelFailed.SetActive(true);
             gamePlay.SetActive(false);

@@ -12,12 +12,10 @@ namespace ChartboostSDK
 
 	public enum CBImpressionError
 	{
-		Internal,
 	}
 
 	public enum CBClickError
 	{
-		Internal,
 	}
 
 	public static class Chartboost

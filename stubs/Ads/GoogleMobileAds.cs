@@ -25,7 +25,7 @@ namespace GoogleMobileAds.Api
 
 	public class AdFailedToLoadEventArgs : EventArgs
 	{
-		public string Message { get; set; }
+		public string Message { get; }
 	}
 
 	/// <summary>What banners and interstitials share: the ad unit, loading and the callbacks.</summary>

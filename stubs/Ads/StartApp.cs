@@ -15,14 +15,12 @@ namespace StartApp
 		public interface AdEventListener
 		{
 			void onReceiveAd();
-			void onFailedToReceiveAd();
 		}
 
 		public interface AdDisplayListener
 		{
 			void adHidden();
 			void adDisplayed();
-			void adClicked();
 		}
 
 		public enum AdMode
