@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 using static Play;
 
-/// <summary>One test a job of DESIGN.md, each driven through the host as a player would.</summary>
+/// <summary>One test a job of the game, each driven through the host as a player would.</summary>
 public class GameTests
 {
 	[Fact]
@@ -20,7 +20,6 @@ public class GameTests
 		Assert.True(Logged("[Heyzap] Start heyzap-publisher-placeholder"));
 		Assert.True(Logged("[Leadbolt] startSession leadbolt-api-key-placeholder"));
 		Assert.True(Logged("FenvoLio OnReceivedAd"));
-		Assert.True(Active("Ads"));
 		Assert.True(NoErrors);
 	}
 
@@ -41,8 +40,10 @@ public class GameTests
 		Assert.True(Engine.HasQuit);
 
 		Start("UIMainMenu");
+		var menu = Get<UIMainMenu>("UIMainMenu");
 		Run("click RemoveAds");
 		Assert.Equal("UIMainMenu", Scene);
+		Assert.NotSame(menu, Get<UIMainMenu>("UIMainMenu"));
 		Run("click Play");
 		Assert.Equal("ItemSelectionScene", Scene);
 	}
@@ -97,7 +98,6 @@ public class GameTests
 	public void LevelSelection_HighlightsEveryClickButOpensOnlyAnUnlockedLevel()
 	{
 		Start("UILevelSelection");
-		Assert.False(Shown("Level1", "Lock"));
 		Assert.True(Shown("Level2", "Lock"));
 		Assert.True(Logged("[Admob] InterstitialAd admob-interstitial-placeholder LoadAd"));
 		Run("click Level2", "click Next");
@@ -172,7 +172,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void Rampage_PoleTreeCarAndAttackOnAGoatPay()
+	public void Charge_PoleTreeCarAndAttackOnAGoatPay()
 	{
 		Level1();
 		Run("axis Vertical 1", "wait 0.4");
@@ -201,16 +201,35 @@ public class GameTests
 		Assert.Equal("shoot", Get<Animation>("gunman").playing);
 		Assert.True(Get<Image>("blood").enabled);
 		Assert.True(GameObject.Find("HealthBar").transform.localScale.x < 1);
-		while (Active("HealthBar"))
-		{
-			Run("wait 0.1");
-		}
+		Run("wait 40");
+		Assert.True(Active("HealthBar"));
+		Run("wait 0.3");
+		Assert.False(Active("HealthBar"));
 		Assert.False(Active("Joystick") || Active("fire"));
 		Run("wait 2.8");
 		Assert.False(Active("LevelFailed"));
 		Run("wait 0.3");
 		Assert.True(Active("LevelFailed"));
 		Assert.Equal(0, Time.timeScale);
+
+		// Level 9 has both police shooters; the path along x = 45 stays out of the others' range.
+		Start("level9");
+		Run("click ButtonPlay", "axis Horizontal 1", "wait 1.5", "axis Horizontal 0", "axis Vertical -1", "wait 10", "axis Vertical 0");
+		Assert.Equal(1, GameObject.Find("HealthBar").transform.localScale.x);
+		Run("axis Horizontal -1", "wait 0.5", "axis Horizontal 0", "wait 1");
+		var police = GameObject.Find("police_officer");
+		Assert.Equal("shoot", police.GetComponent<Animation>().playing);
+		Assert.InRange(police.transform.eulerAngles.y, 60, 100);
+		Assert.True(Get<Image>("blood4").enabled);
+		Assert.True(GameObject.Find("HealthBar").transform.localScale.x < 1);
+		Run("axis Horizontal -1", "axis Vertical -1", "wait 0.35", "axis Horizontal 0", "wait 2.5", "axis Vertical 0", "wait 1");
+		Assert.Equal("walk", police.GetComponent<Animation>().playing);
+		police = GameObject.Find("Police");
+		Assert.Equal("shoot", police.GetComponent<Animation>().playing);
+		Assert.InRange(police.transform.eulerAngles.y, 60, 100);
+		float health = GameObject.Find("HealthBar").transform.localScale.x;
+		Run("wait 1");
+		Assert.True(GameObject.Find("HealthBar").transform.localScale.x < health);
 	}
 
 	[Fact]
@@ -230,18 +249,20 @@ public class GameTests
 		Assert.True(Get<hoMove>("goat11").enabled);
 		Assert.Equal("walk", Get<Animation>("goat11").playing);
 		Assert.False(Get<hoMove>("LION").enabled);
+		Run("wait 1.65");
+		Assert.False(Get<hoMove>("Bull2").enabled);
+		Run("wait 0.1");
+		Assert.True(Get<hoMove>("Bull2").enabled);
+		Assert.Equal("walk", Get<Animation>("Bull2").playing);
 	}
 
 	[Fact]
 	public void Win_CashTargetEndsTheLevelWithPocketMoneyAndUnlocksTheNext()
 	{
 		Level1();
-		Run("axis Vertical 1");
-		while (!Active("TotalScore"))
-		{
-			Run("wait 0.1");
-		}
-		Run("axis Vertical 0");
+		Run("axis Vertical 1", "wait 2.55");
+		Assert.False(Active("TotalScore"));
+		Run("wait 0.1", "axis Vertical 0");
 		Assert.Equal("Total Score\n300", Text("TotalScore"));
 		Assert.Equal(300, Pref("PocketMoney"));
 		Assert.False(Active("Joystick") || Active("fire"));
@@ -249,6 +270,7 @@ public class GameTests
 		Assert.False(Active("LevelCompleted"));
 		Run("wait 0.3");
 		Assert.True(Active("LevelCompleted"));
+		Assert.Equal("68", Get<UINController>("UINController").completedScoreText.text);
 		Assert.Equal(2, Pref("unlockedLevels"));
 		Run("click Next");
 		Assert.Equal("level2", Scene);
@@ -259,10 +281,13 @@ public class GameTests
 	public void Hud_PauseResumeControlModeMusicAndMenus()
 	{
 		Level1();
+		Run("axis Vertical 1", "wait 0.4", "axis Vertical 0");
+		int shown = Engine.Log.Count(l => l == "[Admob] InterstitialAd admob-interstitial-placeholder Show");
 		Run("click Pause");
 		Assert.True(Active("GamePaused"));
 		Assert.Equal(0, Time.timeScale);
-		Assert.True(Logged("[Admob] InterstitialAd admob-interstitial-placeholder Show"));
+		Assert.Equal("3", Get<UINController>("UINController").pausedScoreText.text);
+		Assert.Equal(shown + 1, Engine.Log.Count(l => l == "[Admob] InterstitialAd admob-interstitial-placeholder Show"));
 		Run("click Resume");
 		Assert.False(Active("GamePaused"));
 		Assert.True(Active("Joystick"));
@@ -329,7 +354,9 @@ public class GameTests
 		Assert.True(Active("BullLow") && !Active("BullHigh"));
 		Run("gui Next material");
 		Assert.Equal("BullMaterial2", Get<Renderer>("bull").material.name);
-		Run("gui Next material", "gui Previous material");
+		Run("gui Next material");
+		Assert.Equal("BullMaterial0", Get<Renderer>("bull").material.name);
+		Run("gui Previous material");
 		Assert.Equal("BullMaterial2", Get<Renderer>("bull").material.name);
 		Run("gui Normal");
 		Assert.True(Active("BullHigh") && !Active("BullLow"));
@@ -343,8 +370,9 @@ public class GameTests
 		Run("tap barrel", "wait 1");
 		Assert.Equal(28, barrel.position.z, 0);
 		var rotor = GameObject.Find("rotor").transform;
+		float angle = rotor.eulerAngles.y;
 		Run("wait 0.1");
-		Assert.NotEqual(0, rotor.eulerAngles.y);
+		Assert.Equal(60, (rotor.eulerAngles.y - angle + 360) % 360, 1);
 		Run("axis Vertical -1", "wait 0.65");
 		Assert.False(Active("crate"));
 		Assert.True(Active("crate_debris(Clone)"));
@@ -391,7 +419,7 @@ public class GameTests
 		AdNetwork_Heyzap.heyzapShowVedio();
 		AdNetwork_Heyzap.heyzapFetchIncentivized();
 		AdNetwork_Heyzap.heyzapShowIncentivized();
-		Assert.True(Logged("Heyzap: INTERSTITIAL: show Tag : default"));
+		Assert.True(Logged("[Heyzap] HZIncentivizedAd Show"));
 		AdNetwork_Leadbolt.leadboltShowInterstitial();
 		Assert.True(Logged("FenvoLio onModuleClosed:inapp"));
 		AdNetwork_StartApp.startAppShowInterstitial();

@@ -85,17 +85,34 @@ public class RuleTests
 		Assert.False(Get<distance2>("civilian").enabled);
 		Run("click fire");
 		Assert.Equal(10, Pref("cash"));
+		int cash = 10;
+		foreach (var bystander in new[] { "civilian2", "bad2" })
+		{
+			Run("axis Horizontal -1", "wait 0.7", "axis Horizontal 0", "wait 0.1", "click fire");
+			Assert.Equal(cash += 10, Pref("cash"));
+			Assert.Equal("death", Get<Animation>(bystander).playing);
+		}
 
-		Level1();
-		Run("axis Vertical -1", "wait 2.15", "axis Vertical 0", "wait 0.1", "click fire");
+		// Level 9's target lies above every shooter's payout.
+		Start("level9");
+		Run("click ButtonPlay", "axis Vertical -1", "wait 2.15", "axis Vertical 0", "wait 0.1", "click fire");
 		Assert.Equal(15, Pref("cash"));
 		Assert.False(Get<distance>("gunman").enabled);
 		float health = GameObject.Find("HealthBar").transform.localScale.x;
 		Run("wait 1");
 		Assert.Equal(health, GameObject.Find("HealthBar").transform.localScale.x);
-		Run("axis Vertical -1", "wait 3.4", "axis Vertical 0", "wait 0.1", "click fire");
-		Assert.Equal(30, Pref("cash"));
-		Assert.True(distance4.a);
+		// Then guard2, guard, police_officer and Police, each to within reach and down.
+		cash = 15;
+		var shooters = new (string wait, System.Func<bool> down)[]
+		{
+			("wait 3.4", () => distance4.a), ("wait 2.35", () => distance4.three), ("wait 2.2", () => distance5.b), ("wait 2.8", () => distance5.c),
+		};
+		foreach (var (wait, down) in shooters)
+		{
+			Run("axis Vertical -1", wait, "axis Vertical 0", "wait 0.1", "click fire");
+			Assert.Equal(cash += 15, Pref("cash"));
+			Assert.True(down());
+		}
 		Assert.True(NoErrors);
 	}
 }
