@@ -427,6 +427,8 @@ public class GameTests
 		AdNetwork_StartApp.startAppLoadRewarded();
 		AdNetwork_StartApp.startAppLRewarded();
 		Assert.True(AdNetwork_StartApp.isStartAppRewardedCompleted());
+		AdNetwork_StartApp.startAppLRewarded();
+		Assert.False(AdNetwork_StartApp.isStartAppRewardedCompleted());
 		AdNetwork_StartApp.startAppLoadBanner();
 		AdNetwork_StartApp.startAppShowBanner();
 		AdNetwork_StartApp.startAppHideBanner();

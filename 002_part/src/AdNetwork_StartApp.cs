@@ -49,6 +49,7 @@ public class AdNetwork_StartApp : MonoBehaviour {
 	}
 	public static void startAppLRewarded()
 	{
+		isVideoCompleted = false;
 		StartAppWrapper.showAd ();
 	}
 	public static bool isStartAppRewardedCompleted()
