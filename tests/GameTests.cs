@@ -113,6 +113,10 @@ public class GameTests
 
 		Start("UILevelSelection", ("unlockedLevels", 3));
 		Assert.False(Shown("Level3", "Lock"));
+		// After the last level the count is one past the buttons.
+		Start("UILevelSelection", ("unlockedLevels", 11));
+		Assert.False(Shown("Level10", "Lock"));
+		Assert.True(NoErrors);
 		Run("click Back");
 		Assert.Equal("ItemSelectionScene", Scene);
 	}
@@ -181,6 +185,7 @@ public class GameTests
 		Assert.Equal(8, Pref("cash"));
 		Run("wait 0.4", "axis Vertical 0", "wait 0.1");
 		Assert.Equal("18", Text("Score"));
+		Assert.Equal("Untagged", GameObject.Find("street_pole").tag);
 		Assert.Contains("destroyL200Truck=True", Get<Animator>("L200-FBX").ToString());
 
 		Level1();
@@ -200,8 +205,13 @@ public class GameTests
 		Run("axis Vertical -1", "wait 2.6", "axis Vertical 0", "wait 1");
 		Assert.Equal("shoot", Get<Animation>("gunman").playing);
 		Assert.True(Get<Image>("blood").enabled);
-		Assert.True(GameObject.Find("HealthBar").transform.localScale.x < 1);
-		Run("wait 40");
+		var bar = GameObject.Find("HealthBar").transform;
+		Assert.True(bar.localScale.x < 1);
+		Run("click Pause");
+		float paused = bar.localScale.x;
+		Run("wait 1");
+		Assert.Equal(paused, bar.localScale.x);
+		Run("click Resume", "wait 40");
 		Assert.True(Active("HealthBar"));
 		Run("wait 0.3");
 		Assert.False(Active("HealthBar"));
@@ -378,7 +388,9 @@ public class GameTests
 		Assert.True(Active("crate_debris(Clone)"));
 		var fill = GameObject.Find("Fill").GetComponent<Image>();
 		Assert.Equal(Color.yellow.ToString(), fill.color.ToString());
+		float value = Get<Slider>("Slider").value;
 		Run("wait 10");
+		Assert.Equal(value - 10, Get<Slider>("Slider").value, 1);
 		Assert.Equal(Color.green.ToString(), fill.color.ToString());
 
 		Level1();

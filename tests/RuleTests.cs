@@ -80,7 +80,9 @@ public class RuleTests
 		Level1();
 		Run("click fire");
 		Assert.Equal(0, Pref("cash"));
-		Run("axis Horizontal -1", "wait 1.05", "axis Horizontal 0", "wait 0.1", "click fire");
+		Run("axis Horizontal -1", "wait 1.05", "axis Horizontal 1", "wait 0.5", "axis Horizontal 0", "wait 0.1", "click fire");
+		Assert.Equal(0, Pref("cash"));
+		Run("axis Horizontal -1", "wait 0.5", "axis Horizontal 0", "wait 0.1", "click fire");
 		Assert.Equal(10, Pref("cash"));
 		Assert.False(Get<distance2>("civilian").enabled);
 		Run("click fire");

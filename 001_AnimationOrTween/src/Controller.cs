@@ -11,7 +11,7 @@ public class Controller : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	hs.value -= 1 * Time.fixedDeltaTime;
+	hs.value -= 1 * Time.deltaTime;
        Debug.Log("Slider Value = "+hs.value);
        if(hs.value > 70 && hs.value <80 )
        {

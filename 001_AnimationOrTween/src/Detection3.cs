@@ -27,6 +27,7 @@ public class Detection3 : MonoBehaviour
     private bool two = false, three = false, car1 = false;
     private int id;
     private Collider colHit;
+    private Collider treeHit;
     public static int pocket_money = 0;
     // Use this for initialization
     void Start()
@@ -124,6 +125,11 @@ public class Detection3 : MonoBehaviour
             hitInfo4 = col;
         }
     }
+    // A target that leaves the trigger is out of reach again, as it is on entering until OnTriggerStay.
+    public void OnTriggerExit(Collider col)
+    {
+        OnTriggerEnter(col);
+    }
     public void OnControllerColliderHit(ControllerColliderHit hit)
     {
         if (hit.collider.gameObject.tag == "street_poles" && two == false)
@@ -144,7 +150,7 @@ public class Detection3 : MonoBehaviour
         {
             hit.collider.gameObject.GetComponent<Rigidbody>().isKinematic = false;
             hit.collider.gameObject.GetComponent<Rigidbody>().useGravity = true;
-            colHit = hit.collider;
+            treeHit = hit.collider;
             money = 5;
             pocket_money = pocket_money + 5;
             PlayerPrefs.SetInt("cash", pocket_money);
@@ -230,7 +236,7 @@ public class Detection3 : MonoBehaviour
     {
         yield return new WaitForSeconds(0.5f);
         increment2.gameObject.SetActive(false);
-        colHit.collider.gameObject.tag = "Untagged";
+        treeHit.collider.gameObject.tag = "Untagged";
         three = false;
     }
     IEnumerator resume()
@@ -284,7 +290,7 @@ public class Detection3 : MonoBehaviour
             Debug.Log(PlayerPrefs.GetInt("cash"));
             increment2.text = "+" + money.ToString();
             increment2.gameObject.SetActive(true);
-            StartCoroutine("resume");
+            StartCoroutine("resume3");
             d = true;
           
         }

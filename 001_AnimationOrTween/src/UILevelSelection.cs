@@ -27,8 +27,8 @@ public class UILevelSelection : MonoBehaviour
             PlayerPrefs.SetInt("unlockedLevels", 1);
         }
         unLockedLevels = PlayerPrefs.GetInt("unlockedLevels");
-        // Starting at 1 leaves child 0 as it is and unlocks levels 2..unLockedLevels.
-        for (int i = 1; i < unLockedLevels; i++)
+        // Starting at 1 leaves child 0 as it is and unlocks levels 2..unLockedLevels, up to totalLevels.
+        for (int i = 1; i < unLockedLevels && i < totalLevels; i++)
         {
             levelsSelection.transform.GetChild(i).FindChild("Lock").gameObject.SetActive(false);
         }

@@ -61,8 +61,10 @@ public class distance : MonoBehaviour
 
 			guard1.GetComponent<Animation> ().Play ("idle");
 
-			// Re-enabling the ambient sound.
-			GameObject.FindWithTag ("MainCamera").GetComponent<AudioSource> ().enabled = true;
+			// Re-enabling the ambient sound, unless a guard is shooting.
+			if (distance4.health_check == false && distance4.health_check2 == false) {
+				GameObject.FindWithTag ("MainCamera").GetComponent<AudioSource> ().enabled = true;
+			}
 			GetComponent<health> ().enabled = false;
 			GetComponent<AudioSource> ().enabled = false;
 			bolld_src.transform.GetComponent<Image> ().enabled = false;

@@ -161,7 +161,9 @@ public class distance4 : MonoBehaviour {
 
 				GameObject.Find ("guard").GetComponent<Animation> ().Play ("idle");
 				GameObject.Find ("guard").GetComponent<health> ().enabled = false;
-				GameObject.FindWithTag ("MainCamera").GetComponent<AudioSource> ().enabled = true;
+				if (health_check2 == false) { // The ambient sound stays off while guard2 shoots.
+					GameObject.FindWithTag ("MainCamera").GetComponent<AudioSource> ().enabled = true;
+				}
 				audio.GetComponent<AudioSource> ().enabled = false;
 
 				bolld_src.GetComponent<Image> ().enabled = false;

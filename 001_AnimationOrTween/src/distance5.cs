@@ -99,9 +99,11 @@ public class distance5 : MonoBehaviour {
 		
 			GameObject.Find ("police_officer").GetComponent<health> ().enabled = false;
 
-			// Starting ambient sounds and effects and shutting down
+			// Starting ambient sounds (unless a guard is shooting) and effects and shutting down
 			// shooting related effects.
-			GameObject.FindWithTag ("MainCamera").GetComponent<AudioSource> ().enabled = true;
+			if (distance4.health_check == false && distance4.health_check2 == false) {
+				GameObject.FindWithTag ("MainCamera").GetComponent<AudioSource> ().enabled = true;
+			}
 			audio3.GetComponent<AudioSource>().enabled = false;
 
 			// Hiding sign of the shooter.

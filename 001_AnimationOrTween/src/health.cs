@@ -16,9 +16,9 @@ public class health : MonoBehaviour
 		if (distance.check == true)
 		{
 
-			health_bar.transform.localScale = new Vector3(health_bar.transform.localScale.x - 0.00039f, health_bar.transform.localScale.y , health_bar.transform.localScale.z);
+			health_bar.transform.localScale = new Vector3(health_bar.transform.localScale.x - 0.0234f * Time.deltaTime, health_bar.transform.localScale.y , health_bar.transform.localScale.z);
 			
-			if (health_bar.transform.localScale.x <= 0.00f)
+			if (health_bar.transform.localScale.x <= 0.00f && health_bar.activeSelf)
 			{
 				
 				health_bar.SetActive (false);
@@ -36,9 +36,9 @@ public class health : MonoBehaviour
 		if (distance4.health_check == true)
 		{
 			
-			health_bar.transform.localScale = new Vector3(health_bar.transform.localScale.x - 0.00039f, health_bar.transform.localScale.y , health_bar.transform.localScale.z);
+			health_bar.transform.localScale = new Vector3(health_bar.transform.localScale.x - 0.0234f * Time.deltaTime, health_bar.transform.localScale.y , health_bar.transform.localScale.z);
 			
-			if (health_bar.transform.localScale.x <= 0.00f)
+			if (health_bar.transform.localScale.x <= 0.00f && health_bar.activeSelf)
 			{
 
 				
@@ -56,9 +56,9 @@ public class health : MonoBehaviour
 		if (distance4.health_check2 == true)
 		{
 			
-			health_bar.transform.localScale = new Vector3(health_bar.transform.localScale.x - 0.00039f, health_bar.transform.localScale.y , health_bar.transform.localScale.z);
+			health_bar.transform.localScale = new Vector3(health_bar.transform.localScale.x - 0.0234f * Time.deltaTime, health_bar.transform.localScale.y , health_bar.transform.localScale.z);
 			
-			if (health_bar.transform.localScale.x <= 0.00f)
+			if (health_bar.transform.localScale.x <= 0.00f && health_bar.activeSelf)
 			{
 				
 				
@@ -77,9 +77,9 @@ public class health : MonoBehaviour
 		if (distance5.health_check3 == true)
 		{
 			
-			health_bar.transform.localScale = new Vector3(health_bar.transform.localScale.x - 0.00039f, health_bar.transform.localScale.y , health_bar.transform.localScale.z);
+			health_bar.transform.localScale = new Vector3(health_bar.transform.localScale.x - 0.0234f * Time.deltaTime, health_bar.transform.localScale.y , health_bar.transform.localScale.z);
 			
-			if (health_bar.transform.localScale.x <= 0.00f)
+			if (health_bar.transform.localScale.x <= 0.00f && health_bar.activeSelf)
 			{
 				
 				health_bar.SetActive (false);
@@ -97,9 +97,9 @@ public class health : MonoBehaviour
 		if (distance5.health_check4 == true)
 		{
 			
-			health_bar.transform.localScale = new Vector3(health_bar.transform.localScale.x - 0.00039f, health_bar.transform.localScale.y , health_bar.transform.localScale.z);
+			health_bar.transform.localScale = new Vector3(health_bar.transform.localScale.x - 0.0234f * Time.deltaTime, health_bar.transform.localScale.y , health_bar.transform.localScale.z);
 			
-			if (health_bar.transform.localScale.x <= 0.00f)
+			if (health_bar.transform.localScale.x <= 0.00f && health_bar.activeSelf)
 			{
 				
 				health_bar.SetActive (false);
