@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public class Force : MonoBehaviour {
-public Force(){}
 		void OnMouseDown()
 		{
 				rigidbody.AddForce(-transform.forward*600);

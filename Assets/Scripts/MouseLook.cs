@@ -3,7 +3,6 @@ using UnityEngine;
 
 [AddComponentMenu("Camera-Control/Mouse Look")]
 public class MouseLook : MonoBehaviour {
-	public MouseLook(){}
 		public enum RotationAxes { MouseXAndY = 0, MouseX = 1, MouseY = 2 }
 		public RotationAxes axes = RotationAxes.MouseXAndY;
 		public float sensitivityX = 15f;

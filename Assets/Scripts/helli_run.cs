@@ -13,8 +13,7 @@ public class helli_run : MonoBehaviour {
 
 		for (int i = 0; i < selected_player.Length; i++) {
 			if (i == PlayerPrefs.GetInt ("animals")) {
-				GameObject player = selected_player [i];
-				player.SetActive (true);
+				selected_player [i].SetActive (true);
 				playerJoyStick.XAxisTransform = selected_player [i].transform;
 				playerJoyStick.YAxisTransform = playerJoyStick.XAxisTransform;
 			} else {
