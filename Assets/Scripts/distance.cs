@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class distance : MonoBehaviour
 {
-	public static float distnce1;
+	public static float targetDistance;
 	public GameObject target;
 	public GameObject guard1;
 	public Rigidbody bulletPrefab;
@@ -37,9 +37,9 @@ public class distance : MonoBehaviour
 	void Update ()
 	{
 		// Calculating the distance between the shooter and its target.
-		distnce1 = Vector3.Distance (transform.position, target.transform.position);
+		targetDistance = Vector3.Distance (transform.position, target.transform.position);
 
-		if (distnce1 <= 40) { // The target is close.
+		if (targetDistance <= 40) { // The target is close.
 
 			// Looking at the target.
 			Quaternion lookRotation = Quaternion.LookRotation(target.transform.position - transform.position);
@@ -57,7 +57,7 @@ public class distance : MonoBehaviour
 			check = true;
 		}
 
-		if (distnce1 >= 40) { // The target is gone.
+		if (targetDistance >= 40) { // The target is gone.
 
 			guard1.GetComponent<Animation> ().Play ("idle");
 

@@ -3,7 +3,7 @@ using UnityEngine;
 public class distance2 : MonoBehaviour 
 {
 
-	float distnce3;
+	float targetDistance;
 	public GameObject target;
 	public float id;
 	public static bool check1 = false;
@@ -30,8 +30,8 @@ public class distance2 : MonoBehaviour
 	void Update ()
 	{
 
-		distnce3 = Vector3.Distance (transform.position, target.transform.position);
-		if (distnce3 <= 30) {
+		targetDistance = Vector3.Distance (transform.position, target.transform.position);
+		if (targetDistance <= 30) {
 
 			transform.gameObject.GetComponent<hoMove> ().enabled = true;
 			transform.gameObject.animation.CrossFade ("Move_Walk225");

@@ -3,7 +3,7 @@ using UnityEngine;
 public class distance3 : MonoBehaviour 
 {
 
-	float distnce4;
+	float targetDistance;
 	public GameObject target;
 	public float id;
 	public static bool check1 = false;
@@ -31,8 +31,8 @@ public class distance3 : MonoBehaviour
 	void Update ()
 	{
 
-		distnce4 = Vector3.Distance (transform.position, target.transform.position);
-		if (distnce4 <= 39) {
+		targetDistance = Vector3.Distance (transform.position, target.transform.position);
+		if (targetDistance <= 39) {
 
 			transform.gameObject.GetComponent<hoMove> ().enabled = true;
 			transform.gameObject.animation.CrossFade ("walk");

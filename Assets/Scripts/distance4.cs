@@ -6,11 +6,11 @@ using UnityEngine.UI;
 public class distance4 : MonoBehaviour {
 
 	// Distances between the animals / guards and the player.
-	float distnce5;
-	float distnce6;
-	float distnce7;
-	float distnce8;
-	float distnce9;
+	float goatDistance;
+	float lionDistance;
+	float guardDistance;
+	float goat2Distance;
+	float guard2Distance;
 	float distnce10;
 
 	// Indicators that the animals have been triggered.
@@ -60,20 +60,20 @@ public class distance4 : MonoBehaviour {
 	void Update () {
 
 		// Getting the distance of the goat and the lion to the player.
-		distnce5 = Vector3.Distance (GameObject.Find ("goat11").transform.position, target.transform.position);
-		distnce6 = Vector3.Distance (GameObject.Find ("LION").transform.position, target.transform.position);
+		goatDistance = Vector3.Distance (GameObject.Find ("goat11").transform.position, target.transform.position);
+		lionDistance = Vector3.Distance (GameObject.Find ("LION").transform.position, target.transform.position);
 
 		if (Application.loadedLevel != 4 && Application.loadedLevel != 5) {
-			distnce8 = Vector3.Distance (GameObject.Find ("goat12").transform.position, target.transform.position);
+			goat2Distance = Vector3.Distance (GameObject.Find ("goat12").transform.position, target.transform.position);
 		}
 
 		if (Application.loadedLevel != 4 && Application.loadedLevel != 5 && Application.loadedLevel != 6) {
 
 			// Getting distance of guard2 to the player.
-			distnce9 = Vector3.Distance (GameObject.Find ("guard2").transform.position, target.transform.position);
+			guard2Distance = Vector3.Distance (GameObject.Find ("guard2").transform.position, target.transform.position);
 
 			// Check whether player is in shooting distance.
-			if (distnce9 <= 38) {
+			if (guard2Distance <= 38) {
 
 				if (a == false) {
 
@@ -94,7 +94,7 @@ public class distance4 : MonoBehaviour {
 					health_check2 = true;
 				}
 
-			} else if (distnce9 >= 38) { // Returning back to waiting state.
+			} else if (guard2Distance >= 38) { // Returning back to waiting state.
 
 				GameObject.Find ("guard2").GetComponent<Animation> ().Play ("idle");
 				GameObject.Find ("guard2").GetComponent<health> ().enabled = false;
@@ -109,11 +109,11 @@ public class distance4 : MonoBehaviour {
 
 		if (Application.loadedLevel != 4) {
 			// Getting the distance of the first guard.
-			distnce7 = Vector3.Distance (GameObject.Find ("guard").transform.position, target.transform.position);
+			guardDistance = Vector3.Distance (GameObject.Find ("guard").transform.position, target.transform.position);
 		}
 
 		// Triggering the goat once.
-		if (distnce5 <= 24 && one == false) {
+		if (goatDistance <= 24 && one == false) {
 
 			GameObject.Find ("goat11").transform.gameObject.GetComponent<hoMove> ().enabled = true;
 			GameObject.Find ("goat11").transform.gameObject.animation.CrossFade ("walk");
@@ -121,7 +121,7 @@ public class distance4 : MonoBehaviour {
 		}
 
 		// Triggering the lion once.
-		if (distnce6 <= 27 && two == false) {
+		if (lionDistance <= 27 && two == false) {
 
 			GameObject.Find ("LION").transform.gameObject.GetComponent<hoMove> ().enabled = true;
 			GameObject.Find ("LION").transform.gameObject.animation.CrossFade ("run");
@@ -129,7 +129,7 @@ public class distance4 : MonoBehaviour {
 		}
 
 		// Triggering the second goat once.
-		if (Application.loadedLevel != 4 && Application.loadedLevel != 5 && distnce8 <= 30 && four == false) {
+		if (Application.loadedLevel != 4 && Application.loadedLevel != 5 && goat2Distance <= 30 && four == false) {
 
 			GameObject.Find ("goat12").transform.gameObject.GetComponent<hoMove> ().enabled = true;
 			GameObject.Find ("goat12").transform.gameObject.animation.CrossFade ("walk");
@@ -139,7 +139,7 @@ public class distance4 : MonoBehaviour {
 		if (Application.loadedLevel != 4) {
 
 			// Checking whether player is in shooting distance of the first guard.
-			if (distnce7 <= 20) {
+			if (guardDistance <= 20) {
 
 				if (three == false) {
 
@@ -157,7 +157,7 @@ public class distance4 : MonoBehaviour {
 					health_check = true;
 				}
 
-			} else if (distnce7 >= 20) { // Guard should not shoot.
+			} else if (guardDistance >= 20) { // Guard should not shoot.
 
 				GameObject.Find ("guard").GetComponent<Animation> ().Play ("idle");
 				GameObject.Find ("guard").GetComponent<health> ().enabled = false;

@@ -7,9 +7,9 @@ public class distance5 : MonoBehaviour {
 	public GameObject target;
 	public AudioSource audio3;
 
-	private float distnce;
-	private float distnce1;
-	private float distance2;
+	private float bullDistance;
+	private float policeOfficerDistance;
+	private float policeDistance;
 
 	public GameObject[] animals;
 	public float id;
@@ -50,12 +50,12 @@ public class distance5 : MonoBehaviour {
 
 		// Calculating distance between the bull and the police from the
 		// target.
-		distnce = Vector3.Distance (GameObject.Find ("Bull2").transform.position, target.transform.position);
-		distnce1 = Vector3.Distance (GameObject.Find ("police_officer").transform.position, target.transform.position);
+		bullDistance = Vector3.Distance (GameObject.Find ("Bull2").transform.position, target.transform.position);
+		policeOfficerDistance = Vector3.Distance (GameObject.Find ("police_officer").transform.position, target.transform.position);
 
 		// Checking whether distance is shorter to trigger the bull
 		// animation and it has not been triggered before.
-		if (distnce <= 30 && isBufalloAnimationTriggered == false) {
+		if (bullDistance <= 30 && isBufalloAnimationTriggered == false) {
 
 			// Triggering the bull object to show the chase.
 			GameObject.Find ("Bull2").transform.gameObject.GetComponent<hoMove> ().enabled = true;
@@ -64,7 +64,7 @@ public class distance5 : MonoBehaviour {
 		}
 
 		// Checking whether Police is in shooting distance.
-		if (distnce1 <= 36) {
+		if (policeOfficerDistance <= 36) {
 
 			if (b == false) {
 
@@ -90,7 +90,7 @@ public class distance5 : MonoBehaviour {
 				health_check3 = true;
 			}
 
-		} else if (distnce1 >= 36 && GameObject.Find ("police_officer").tag == "shooter") { // Checking that Police is gone
+		} else if (policeOfficerDistance >= 36 && GameObject.Find ("police_officer").tag == "shooter") { // Checking that Police is gone
 
 			// Returning back to walking, cleaning from shooting
 			// animation and effects.
@@ -117,10 +117,10 @@ public class distance5 : MonoBehaviour {
 		if (Application.loadedLevel == 12 || Application.loadedLevel == 13)
 		{
 			// Checking distance for the second shooter.
-			this.distance2 = Vector3.Distance (GameObject.Find ("Police").transform.position, target.transform.position);
+			policeDistance = Vector3.Distance (GameObject.Find ("Police").transform.position, target.transform.position);
 
 			// Checking whether player is in shooting distance.
-			if (this.distance2 <= 30) {
+			if (policeDistance <= 30) {
 
 				// Checking that shooter is not in shooting state.
 				if (c == false) {
@@ -139,7 +139,7 @@ public class distance5 : MonoBehaviour {
 					health_check4 = true;
 				}
 
-			} else if (this.distance2 >= 30) { // Shooter is gone away from shooting distance.
+			} else if (policeDistance >= 30) { // Shooter is gone away from shooting distance.
 
 				// Returning the shooter back to walking.
 				GameObject.Find ("Police").transform.gameObject.GetComponent<hoMove> ().Resume ();
