@@ -107,7 +107,7 @@ public class RuleTests
 		cash = 15;
 		var shooters = new (string wait, System.Func<bool> down)[]
 		{
-			("wait 3.4", () => distance4.a), ("wait 2.35", () => distance4.three), ("wait 2.2", () => distance5.b), ("wait 2.8", () => distance5.c),
+			("wait 3.4", () => distance4.isGuard2Killed), ("wait 2.35", () => distance4.isGuardKilled), ("wait 2.2", () => distance5.isPoliceOfficerKilled), ("wait 2.8", () => distance5.isPoliceKilled),
 		};
 		foreach (var (wait, down) in shooters)
 		{

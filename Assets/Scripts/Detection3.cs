@@ -362,7 +362,7 @@ public class Detection3 : MonoBehaviour
             Debug.Log("Hit Info  " + hitInfo3.name);
             if (hitInfo3.name == "guard")
             {
-                distance4.three = true;
+                distance4.isGuardKilled = true;
                 GameObject.Find("guard").GetComponent<health>().enabled = false;
                 GameObject.Find("guard").GetComponent<distance4>().enabled = false;
                 GameObject.Find("guard").transform.GetChild(0).gameObject.SetActive(false);
@@ -374,7 +374,7 @@ public class Detection3 : MonoBehaviour
             }
             if (hitInfo3.name == "guard2")
             {
-                distance4.a = true;
+                distance4.isGuard2Killed = true;
                 GameObject.Find("guard2").GetComponent<health>().enabled = false;
                 GameObject.Find("guard2").GetComponent<distance4>().enabled = false;
                 GameObject.Find("guard2").transform.GetChild(0).gameObject.SetActive(false);
@@ -385,7 +385,7 @@ public class Detection3 : MonoBehaviour
             }
             if (hitInfo3.name == "police_officer")
             {
-                distance5.b = true;
+                distance5.isPoliceOfficerKilled = true;
                 GameObject.Find("police_officer").GetComponent<hoMove>().Pause();
                 GameObject.Find("police_officer").GetComponent<distance5>().enabled = false;
                 GameObject.Find("police_officer").transform.rotation = Quaternion.Euler(-76.20004f, 0.0f, 0.0f);
@@ -398,7 +398,7 @@ public class Detection3 : MonoBehaviour
             }
             if (hitInfo3.name == "Police")
             {
-                distance5.c = true;
+                distance5.isPoliceKilled = true;
                 GameObject.Find("Police").GetComponent<hoMove>().Pause();
                 GameObject.Find("Police").transform.rotation = Quaternion.Euler(-90.0f, 0.0f, 0.0f);
                 GameObject.Find("Police").GetComponent<Animation>().enabled = false;

@@ -14,9 +14,9 @@ public class distance4 : MonoBehaviour {
 	float distnce10;
 
 	// Indicators that the animals have been triggered.
-	bool one;
-	bool two;
-	bool four;
+	bool isGoatTriggered;
+	bool isLionTriggered;
+	bool isGoat2Triggered;
 
 	// Signs shown while a guard is shooting.
 	public Image bolld_src;
@@ -29,8 +29,8 @@ public class distance4 : MonoBehaviour {
 	public AudioSource audio;
 	public AudioSource audio2;
 
-	public static bool a = false;
-	public static bool three = false;
+	public static bool isGuard2Killed = false;
+	public static bool isGuardKilled = false;
 	public float id;
 
 	// Read by the health script to drain the health bar.
@@ -75,7 +75,7 @@ public class distance4 : MonoBehaviour {
 			// Check whether player is in shooting distance.
 			if (guard2Distance <= 38) {
 
-				if (a == false) {
+				if (isGuard2Killed == false) {
 
 					// Looking at the target.
 					Quaternion lookRotation = Quaternion.LookRotation (target.transform.position - GameObject.Find ("guard2").transform.position);
@@ -113,27 +113,27 @@ public class distance4 : MonoBehaviour {
 		}
 
 		// Triggering the goat once.
-		if (goatDistance <= 24 && one == false) {
+		if (goatDistance <= 24 && isGoatTriggered == false) {
 
 			GameObject.Find ("goat11").transform.gameObject.GetComponent<hoMove> ().enabled = true;
 			GameObject.Find ("goat11").transform.gameObject.animation.CrossFade ("walk");
-			one = true;
+			isGoatTriggered = true;
 		}
 
 		// Triggering the lion once.
-		if (lionDistance <= 27 && two == false) {
+		if (lionDistance <= 27 && isLionTriggered == false) {
 
 			GameObject.Find ("LION").transform.gameObject.GetComponent<hoMove> ().enabled = true;
 			GameObject.Find ("LION").transform.gameObject.animation.CrossFade ("run");
-			two = true;
+			isLionTriggered = true;
 		}
 
 		// Triggering the second goat once.
-		if (Application.loadedLevel != 4 && Application.loadedLevel != 5 && goat2Distance <= 30 && four == false) {
+		if (Application.loadedLevel != 4 && Application.loadedLevel != 5 && goat2Distance <= 30 && isGoat2Triggered == false) {
 
 			GameObject.Find ("goat12").transform.gameObject.GetComponent<hoMove> ().enabled = true;
 			GameObject.Find ("goat12").transform.gameObject.animation.CrossFade ("walk");
-			four = true;
+			isGoat2Triggered = true;
 		}
 
 		if (Application.loadedLevel != 4) {
@@ -141,7 +141,7 @@ public class distance4 : MonoBehaviour {
 			// Checking whether player is in shooting distance of the first guard.
 			if (guardDistance <= 20) {
 
-				if (three == false) {
+				if (isGuardKilled == false) {
 
 					// Target the player and play the shooting effects.
 					Quaternion lookRotation = Quaternion.LookRotation (target.transform.position - GameObject.Find ("guard").transform.position);

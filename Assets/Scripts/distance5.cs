@@ -16,14 +16,14 @@ public class distance5 : MonoBehaviour {
 
 	public static bool health_check3 = false;
 	public static bool health_check4 = false;
-	public static bool b = false;
-	public static bool c = false;
+	public static bool isPoliceOfficerKilled = false;
+	public static bool isPoliceKilled = false;
 
 	// Shooter image.
 	public Image bolld_src3;
 
 	// Bull animation has been triggered before.
-	bool isBufalloAnimationTriggered = false;
+	bool isBullAnimationTriggered = false;
 
 	void Start () {
 		
@@ -55,18 +55,18 @@ public class distance5 : MonoBehaviour {
 
 		// Checking whether distance is shorter to trigger the bull
 		// animation and it has not been triggered before.
-		if (bullDistance <= 30 && isBufalloAnimationTriggered == false) {
+		if (bullDistance <= 30 && isBullAnimationTriggered == false) {
 
 			// Triggering the bull object to show the chase.
 			GameObject.Find ("Bull2").transform.gameObject.GetComponent<hoMove> ().enabled = true;
 			GameObject.Find ("Bull2").transform.gameObject.animation.CrossFade ("walk");
-			isBufalloAnimationTriggered = true;
+			isBullAnimationTriggered = true;
 		}
 
 		// Checking whether Police is in shooting distance.
 		if (policeOfficerDistance <= 36) {
 
-			if (b == false) {
+			if (isPoliceOfficerKilled == false) {
 
 				// Looking at the player.
 				Quaternion lookRotation = Quaternion.LookRotation (target.transform.position - GameObject.Find ("police_officer").transform.position);
@@ -123,7 +123,7 @@ public class distance5 : MonoBehaviour {
 			if (policeDistance <= 30) {
 
 				// Checking that shooter is not in shooting state.
-				if (c == false) {
+				if (isPoliceKilled == false) {
 
 					// Target the player.
 					Quaternion lookRotation = Quaternion.LookRotation (target.transform.position - GameObject.Find ("Police").transform.position);
