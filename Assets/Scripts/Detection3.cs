@@ -16,15 +16,15 @@ public class Detection3 : MonoBehaviour
     public Text increment;
     public Text increment2;
     public GameObject user_btn;
-    private Collider hitInfo, hitInfo2, hitInfo3, hitInfo4;
-    private ControllerColliderHit hitInfo5;
-    bool c = true, d = true, f = true, e = true, shooter = true, stand = true;
+    private Collider animalHit, hitInfo2, shooterHit, standingCivilianHit;
+    private ControllerColliderHit carHit;
+    bool gunmanOutOfReach = true, civilianOutOfReach = true, civilian2OutOfReach = true, animalOutOfReach = true, shooterOutOfReach = true, standingCivilianOutOfReach = true;
     public GameObject[] arrows;
     public GameObject health_bar;
     private float speed2;
     public int money;
     public GameObject gui;
-    private bool two = false, three = false, car1 = false;
+    private bool isPoleHit = false, isTreeHit = false, isCarHit = false;
     private int id;
     private Collider colHit;
     private Collider treeHit;
@@ -71,27 +71,27 @@ public class Detection3 : MonoBehaviour
     {
         if (col.gameObject.tag == "Player")
         {
-            c = true;
+            gunmanOutOfReach = true;
         }
         if (col.gameObject.tag == "civilian")
         {
-            d = true;
+            civilianOutOfReach = true;
         }
         if(col.gameObject.tag == "civilian2")
         {
-            f = true;
+            civilian2OutOfReach = true;
         }
         if (col.gameObject.tag == "Animal")
         {
-            e = true; 
+            animalOutOfReach = true; 
         }
         if (col.gameObject.tag == "shooter")
         {
-            shooter = true;
+            shooterOutOfReach = true;
         }
         if (col.gameObject.tag == "s_civilians")
         {
-            stand = true;
+            standingCivilianOutOfReach = true;
         }
     }
 
@@ -99,30 +99,30 @@ public class Detection3 : MonoBehaviour
     {
             if (col.gameObject.tag == "Player")
             {
-                c = false;
+                gunmanOutOfReach = false;
             }
             if (col.gameObject.tag == "civilian")
             {
-                d = false;
+                civilianOutOfReach = false;
             }
         if (col.gameObject.tag == "civilian2")
         {
-           f = false;
+           civilian2OutOfReach = false;
         }
         if (col.gameObject.tag == "Animal")
             {
-                e = false;
-            hitInfo = col;
+                animalOutOfReach = false;
+            animalHit = col;
             }
         if (col.gameObject.tag == "shooter")
         {
-            shooter = false;
-            hitInfo3 = col;
+            shooterOutOfReach = false;
+            shooterHit = col;
         }
         if (col.gameObject.tag == "s_civilians")
         {
-            stand = false;
-            hitInfo4 = col;
+            standingCivilianOutOfReach = false;
+            standingCivilianHit = col;
         }
     }
     // A target that leaves the trigger is out of reach again, as it is on entering until OnTriggerStay.
@@ -132,56 +132,56 @@ public class Detection3 : MonoBehaviour
     }
     public void OnControllerColliderHit(ControllerColliderHit hit)
     {
-        if (hit.collider.gameObject.tag == "street_poles" && two == false)
+        if (hit.collider.gameObject.tag == "street_poles" && isPoleHit == false)
         {
             hit.collider.gameObject.GetComponent<Rigidbody>().isKinematic = false;
             hit.collider.gameObject.GetComponent<Rigidbody>().useGravity = true;
             colHit = hit.collider;
             money = 3;
-            pocket_money = pocket_money + 3;
+            pocket_money = pocket_money + money;
             PlayerPrefs.SetInt("cash", pocket_money);
             Debug.Log(PlayerPrefs.GetInt("cash"));
             increment2.text = "+" + money.ToString();
             increment2.gameObject.SetActive(true);
             StartCoroutine("resume");
-            two = true;
+            isPoleHit = true;
         }
-        if (hit.collider.gameObject.tag == "tree" && three == false)
+        if (hit.collider.gameObject.tag == "tree" && isTreeHit == false)
         {
             hit.collider.gameObject.GetComponent<Rigidbody>().isKinematic = false;
             hit.collider.gameObject.GetComponent<Rigidbody>().useGravity = true;
             treeHit = hit.collider;
             money = 5;
-            pocket_money = pocket_money + 5;
+            pocket_money = pocket_money + money;
             PlayerPrefs.SetInt("cash", pocket_money);
             Debug.Log(PlayerPrefs.GetInt("cash"));
             increment2.text = "+" + money.ToString();
             increment2.gameObject.SetActive(true);
             StartCoroutine("resume1");
-            three = true;
+            isTreeHit = true;
         }
 
         if (hit.gameObject.tag == "car")
         {
-            car1 = true;
-            hitInfo5 = hit;
-            if (car1 == true)
+            isCarHit = true;
+            carHit = hit;
+            if (isCarHit == true)
             {
-                if (hitInfo5.collider.gameObject.name == "L200-FBX")
+                if (carHit.collider.gameObject.name == "L200-FBX")
                 {
                     Debug.Log(" 1st vehicle");
                     anim.SetBool("destroyL200Truck", true);
                     GameObject.Find("L200-FBX").transform.GetChild(0).gameObject.SetActive(false);
                     GameObject.Find("L200-FBX").tag = "Untagged";
                 }
-                else if (hitInfo5.collider.gameObject.name == "L200-FBX1")
+                else if (carHit.collider.gameObject.name == "L200-FBX1")
                 {
                     Debug.Log(" 2nd vehicle");
                     anim2.SetBool("destroyL200Truck1", true);
                     GameObject.Find("L200-FBX1").transform.GetChild(0).gameObject.SetActive(false);
                     GameObject.Find("L200-FBX1").tag = "Untagged";
                 }
-                else if (hitInfo5.collider.gameObject.name == "jeep")
+                else if (carHit.collider.gameObject.name == "jeep")
                 {
                     Debug.Log(" 4th vehicle");
                     anim4.SetBool("destroyJeep", true);
@@ -189,7 +189,7 @@ public class Detection3 : MonoBehaviour
                     GameObject.Find("jeep").GetComponent<hoMove>().Pause();
                     GameObject.Find("jeep").tag = "Untagged";
                 }
-                else if (hitInfo5.collider.gameObject.name == "L200-FBX2")
+                else if (carHit.collider.gameObject.name == "L200-FBX2")
                 {
                     Debug.Log(" 3rd vehicle");
                     anim3.SetBool("destroyL200Truck2", true);
@@ -197,7 +197,7 @@ public class Detection3 : MonoBehaviour
                     GameObject.Find("L200-FBX2").GetComponent<hoMove>().Pause();
                     GameObject.Find("L200-FBX2").tag = "Untagged";
                 }
-                else if (hitInfo5.collider.gameObject.name == "jeep2")
+                else if (carHit.collider.gameObject.name == "jeep2")
                 {
                     Debug.Log(" 5th vehicle");
                     anim5.SetBool("destroyJeep1", true);
@@ -205,29 +205,29 @@ public class Detection3 : MonoBehaviour
                     GameObject.Find("jeep2").GetComponent<hoMove>().Pause();
                     GameObject.Find("jeep2").tag = "Untagged";
                 }
-                else if (hitInfo5.collider.gameObject.name == "jeep3")
+                else if (carHit.collider.gameObject.name == "jeep3")
                 {
                     Debug.Log(" 6th vehicle");
                     anim6.SetBool("destroyJeep2", true);
                     GameObject.Find("jeep3").transform.GetChild(0).gameObject.SetActive(false);
                     GameObject.Find("jeep3").tag = "Untagged";
                 }
-                else if (hitInfo5.collider.gameObject.name == "jeep4")
+                else if (carHit.collider.gameObject.name == "jeep4")
                 {
                     anim7.SetBool("destroyJeep3", true);
                     GameObject.Find("jeep4").transform.GetChild(0).gameObject.SetActive(false);
                     GameObject.Find("jeep4").tag = "Untagged";
                 }
                 money = 10;
-                pocket_money = pocket_money + 10;
+                pocket_money = pocket_money + money;
                 PlayerPrefs.SetInt("cash", pocket_money);
                 Debug.Log(PlayerPrefs.GetInt("cash"));
                 increment2.text = "+" + money.ToString();
                 increment2.gameObject.SetActive(true);
                 StartCoroutine("resume3");
-                car1 = false;
+                isCarHit = false;
             }
-            Debug.Log("Hit Info  " + hitInfo5.collider.gameObject.name);
+            Debug.Log("Hit Info  " + carHit.collider.gameObject.name);
             
         }
     }
@@ -237,14 +237,14 @@ public class Detection3 : MonoBehaviour
         yield return new WaitForSeconds(0.5f);
         increment2.gameObject.SetActive(false);
         treeHit.collider.gameObject.tag = "Untagged";
-        three = false;
+        isTreeHit = false;
     }
     IEnumerator resume()
     {
         yield return new WaitForSeconds(0.5f);
         increment2.gameObject.SetActive(false);
         colHit.collider.gameObject.tag = "Untagged";
-        two = false;
+        isPoleHit = false;
     }
     IEnumerator resume3()
     {
@@ -255,7 +255,7 @@ public class Detection3 : MonoBehaviour
     {
 
         gameObject.transform.animation.CrossFade("TuskComboAttack");
-        if (c == false)
+        if (gunmanOutOfReach == false)
         {
             Debug.Log("inside");
             GameObject.FindWithTag("Player").animation.CrossFade("death");
@@ -267,16 +267,16 @@ public class Detection3 : MonoBehaviour
             GameObject.Find("blood").SetActive(false);
             GameObject.FindWithTag("Player").tag = "Untagged";
             money = 15;
-            pocket_money = pocket_money + 15;
+            pocket_money = pocket_money + money;
             PlayerPrefs.SetInt("cash", pocket_money);
             Debug.Log(PlayerPrefs.GetInt("cash"));
             increment2.text = "+" + money.ToString();
             increment2.gameObject.SetActive(true);
             StartCoroutine("resume3");
-            c = true;
+            gunmanOutOfReach = true;
             
         }
-        if (d == false)
+        if (civilianOutOfReach == false)
         {
             GameObject.FindWithTag("civilian").transform.rotation = Quaternion.Euler(-76.20004f, 0.0f, 0.0f);
             GameObject.FindWithTag("civilian").GetComponent<Animation>().enabled = false;
@@ -285,16 +285,16 @@ public class Detection3 : MonoBehaviour
             GameObject.FindWithTag("civilian").transform.GetChild(0).gameObject.SetActive(false);
             GameObject.FindWithTag("civilian").tag = "Untagged";
             money = 10;
-            pocket_money = pocket_money + 10;
+            pocket_money = pocket_money + money;
             PlayerPrefs.SetInt("cash", pocket_money);
             Debug.Log(PlayerPrefs.GetInt("cash"));
             increment2.text = "+" + money.ToString();
             increment2.gameObject.SetActive(true);
             StartCoroutine("resume3");
-            d = true;
+            civilianOutOfReach = true;
           
         }
-        if (f == false)
+        if (civilian2OutOfReach == false)
         {
                 GameObject.FindWithTag("civilian2").animation.CrossFade("death");
                 GameObject.FindWithTag("civilian2").GetComponent<hoMove>().Pause();
@@ -302,65 +302,65 @@ public class Detection3 : MonoBehaviour
                 GameObject.FindWithTag("civilian2").transform.GetChild(0).gameObject.SetActive(false);
                 GameObject.FindWithTag("civilian2").tag = "Untagged";
             money = 10;
-            pocket_money = pocket_money + 10;
+            pocket_money = pocket_money + money;
             PlayerPrefs.SetInt("cash", pocket_money);
             Debug.Log(PlayerPrefs.GetInt("cash"));
             increment2.text = "+" + money.ToString();
             increment2.gameObject.SetActive(true);
             StartCoroutine("resume3");
-            f = true;
+            civilian2OutOfReach = true;
         }
-        if (e == false)
+        if (animalOutOfReach == false)
         {
-            Debug.Log("Hit Info  " + hitInfo.name);
-            GameObject.Find(hitInfo.name).animation.CrossFade("death");
-            GameObject.Find(hitInfo.name).transform.GetChild(0).gameObject.SetActive(false);
-            if (hitInfo.name == "goat11")
+            Debug.Log("Hit Info  " + animalHit.name);
+            GameObject.Find(animalHit.name).animation.CrossFade("death");
+            GameObject.Find(animalHit.name).transform.GetChild(0).gameObject.SetActive(false);
+            if (animalHit.name == "goat11")
             {
                 GameObject.Find("goat11").GetComponent<hoMove>().Pause();
                 GameObject.Find("goat11").GetComponent<distance4>().enabled = false;
                 GameObject.Find("goat11").transform.GetChild(0).gameObject.SetActive(false);
             }
-            if (hitInfo.name == "goat12")
+            if (animalHit.name == "goat12")
             {
                 GameObject.Find("goat12").GetComponent<hoMove>().Pause();
                 GameObject.Find("goat12").GetComponent<distance4>().enabled = false;
                 GameObject.Find("goat12").transform.GetChild(0).gameObject.SetActive(false);
             }
-            if (hitInfo.name == "LION")
+            if (animalHit.name == "LION")
             {
                 GameObject.Find("LION").GetComponent<hoMove>().Pause();
                 GameObject.Find("LION").GetComponent<distance4>().enabled = false;
                 GameObject.Find("LION").transform.GetChild(0).gameObject.SetActive(false);
                 GameObject.Find("LION").animation.CrossFade("death");
             }
-            if (hitInfo.name == "Bull2")
+            if (animalHit.name == "Bull2")
             {
                 GameObject.Find("Bull2").GetComponent<hoMove>().Pause();
                 GameObject.Find("Bull2").GetComponent<distance5>().enabled = false;
                 GameObject.Find("Bull2").transform.GetChild(0).gameObject.SetActive(false);
                 GameObject.Find("Bull2").animation.CrossFade("death");
             }
-            if (hitInfo.name == "cheetah")
+            if (animalHit.name == "cheetah")
             {
                 GameObject.Find("cheetah").GetComponent<hoMove>().Pause();
             }
-            GameObject.Find(hitInfo.name).tag = "Untagged";
+            GameObject.Find(animalHit.name).tag = "Untagged";
             money = 10;
-            pocket_money = pocket_money + 10;
+            pocket_money = pocket_money + money;
             PlayerPrefs.SetInt("cash", pocket_money);
             Debug.Log(PlayerPrefs.GetInt("cash"));
             increment2.text = "+" + money.ToString();
             increment2.gameObject.SetActive(true);
-            colHit = hitInfo;
+            colHit = animalHit;
             StartCoroutine("resume");
-            e = true;
+            animalOutOfReach = true;
               
         }
-        if (shooter == false)
+        if (shooterOutOfReach == false)
         {
-            Debug.Log("Hit Info  " + hitInfo3.name);
-            if (hitInfo3.name == "guard")
+            Debug.Log("Hit Info  " + shooterHit.name);
+            if (shooterHit.name == "guard")
             {
                 distance4.isGuardKilled = true;
                 GameObject.Find("guard").GetComponent<health>().enabled = false;
@@ -372,7 +372,7 @@ public class Detection3 : MonoBehaviour
                 GameObject.Find("blood2").SetActive(false);
 
             }
-            if (hitInfo3.name == "guard2")
+            if (shooterHit.name == "guard2")
             {
                 distance4.isGuard2Killed = true;
                 GameObject.Find("guard2").GetComponent<health>().enabled = false;
@@ -383,7 +383,7 @@ public class Detection3 : MonoBehaviour
                 GameObject.Find("blood3").SetActive(false);
                 GameObject.Find("guard2").animation.CrossFade("death");
             }
-            if (hitInfo3.name == "police_officer")
+            if (shooterHit.name == "police_officer")
             {
                 distance5.isPoliceOfficerKilled = true;
                 GameObject.Find("police_officer").GetComponent<hoMove>().Pause();
@@ -396,7 +396,7 @@ public class Detection3 : MonoBehaviour
                 GameObject.FindWithTag("MainCamera").GetComponent<AudioSource>().enabled = true;
                 GameObject.Find("blood4").SetActive(false);
             }
-            if (hitInfo3.name == "Police")
+            if (shooterHit.name == "Police")
             {
                 distance5.isPoliceKilled = true;
                 GameObject.Find("Police").GetComponent<hoMove>().Pause();
@@ -406,61 +406,61 @@ public class Detection3 : MonoBehaviour
                 GameObject.Find("Police").GetComponent<health>().enabled = false;
                 GameObject.Find("Police").transform.GetChild(0).gameObject.SetActive(false);
             }
-            GameObject.Find(hitInfo3.name).tag = "Untagged";
+            GameObject.Find(shooterHit.name).tag = "Untagged";
             money = 15;
-            pocket_money = pocket_money + 15;
+            pocket_money = pocket_money + money;
             PlayerPrefs.SetInt("cash", pocket_money);
             Debug.Log(PlayerPrefs.GetInt("cash"));
             increment2.text = "+" + money.ToString();
             increment2.gameObject.SetActive(true);
-            colHit = hitInfo3;
+            colHit = shooterHit;
             StartCoroutine("resume3");
-            shooter = true;
+            shooterOutOfReach = true;
         }
-        if(stand == false)
+        if(standingCivilianOutOfReach == false)
         {
-            Debug.Log("Hit Info  " + hitInfo4.name);
-            if(hitInfo4.name == "bad2")
+            Debug.Log("Hit Info  " + standingCivilianHit.name);
+            if(standingCivilianHit.name == "bad2")
             {
                 GameObject.Find("bad2").transform.GetChild(0).gameObject.SetActive(false);
                 GameObject.Find("bad2").animation.CrossFade("death");
             }
-            if(hitInfo4.name == "Civilian_Male012")
+            if(standingCivilianHit.name == "Civilian_Male012")
             {
                 GameObject.Find("Civilian_Male012").transform.rotation = Quaternion.Euler(-76.20004f, 0.0f, 0.0f);
                 GameObject.Find("Civilian_Male012").GetComponent<Animation>().enabled = false;
                 GameObject.Find("Civilian_Male012").transform.GetChild(0).gameObject.SetActive(false);
                 GameObject.Find("Civilian_Male012").animation.CrossFade("death");
             }
-            if(hitInfo4.name == "Model_M_Salesman")
+            if(standingCivilianHit.name == "Model_M_Salesman")
             {
                 GameObject.Find("Model_M_Salesman").GetComponent<hoMove>().Pause();
                 GameObject.Find("Model_M_Salesman").transform.rotation = Quaternion.Euler(0.0f ,0.0f, 76.16f);
                 GameObject.Find("Model_M_Salesman").GetComponent<Animation>().enabled = false;
                 GameObject.Find("Model_M_Salesman").transform.GetChild(0).gameObject.SetActive(false);
             }
-            if (hitInfo4.name == "Model_M_Salesman2")
+            if (standingCivilianHit.name == "Model_M_Salesman2")
             {
                 GameObject.Find("Model_M_Salesman2").transform.rotation = Quaternion.Euler(0.0f, 0.0f, 76.16f);
                 GameObject.Find("Model_M_Salesman2").GetComponent<Animation>().enabled = false;
                 GameObject.Find("Model_M_Salesman2").transform.GetChild(0).gameObject.SetActive(false);
             }
-            if (hitInfo4.name == "Model_M_Salesman3")
+            if (standingCivilianHit.name == "Model_M_Salesman3")
             {
                 GameObject.Find("Model_M_Salesman3").transform.rotation = Quaternion.Euler(0.0f, 0.0f, 76.16f);
                 GameObject.Find("Model_M_Salesman3").GetComponent<Animation>().enabled = false;
                 GameObject.Find("Model_M_Salesman3").transform.GetChild(0).gameObject.SetActive(false);
             }
-            GameObject.Find(hitInfo4.name).tag = "Untagged";
+            GameObject.Find(standingCivilianHit.name).tag = "Untagged";
             money = 10;
-            pocket_money = pocket_money + 10;
+            pocket_money = pocket_money + money;
             PlayerPrefs.SetInt("cash", pocket_money);
             Debug.Log(PlayerPrefs.GetInt("cash"));
             increment2.text = "+" + money.ToString();
             increment2.gameObject.SetActive(true);
-            colHit = hitInfo4;
+            colHit = standingCivilianHit;
             StartCoroutine("resume");
-            stand = true;
+            standingCivilianOutOfReach = true;
         }
     }
 }
