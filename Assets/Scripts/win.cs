@@ -7,16 +7,16 @@ public class win : MonoBehaviour
 	public GameObject[] controls;
 	public Text score;
 
-	private bool once;
-	private bool two;
-	private bool three;
-	private bool four;
-	private bool five;
-	private bool a;
-	private bool b;
-	private bool c;
-	private bool d;
-	private bool e;
+	private bool isLevel1Completed;
+	private bool isLevel2Completed;
+	private bool isLevel3Completed;
+	private bool isLevel4Completed;
+	private bool isLevel5Completed;
+	private bool isLevel6Completed;
+	private bool isLevel7Completed;
+	private bool isLevel8Completed;
+	private bool isLevel9Completed;
+	private bool isLevel10Completed;
 
 	// Use this for initialization
 	private void Start () 
@@ -27,94 +27,94 @@ public class win : MonoBehaviour
 	// Update is called once per frame
 	private void Update () 
 	{
-		if(Application.loadedLevel == 4 && PlayerPrefs.GetInt("cash") >= 60 && once != true)
+		if(Application.loadedLevel == 4 && PlayerPrefs.GetInt("cash") >= 60 && isLevel1Completed != true)
 		{
 			StartCoroutine("success");
 			score.gameObject.SetActive (true);
 			PlayerPrefs.SetInt("PocketMoney",PlayerPrefs.GetInt("PocketMoney") + 300);
 			score.text = "Total Score\n"+PlayerPrefs.GetInt("PocketMoney").ToString ();
-			once = true;
+			isLevel1Completed = true;
 		}
 
-		if(Application.loadedLevel == 5 && PlayerPrefs.GetInt("cash") >= 80 && two != true)
+		if(Application.loadedLevel == 5 && PlayerPrefs.GetInt("cash") >= 80 && isLevel2Completed != true)
 		{
 			StartCoroutine("success");
 			score.gameObject.SetActive (true);
 			PlayerPrefs.SetInt("PocketMoney",PlayerPrefs.GetInt("PocketMoney") + 300);
 			score.text = "Total Score\n"+PlayerPrefs.GetInt("PocketMoney").ToString ();
-			two = true;
+			isLevel2Completed = true;
 		}
 
-		if(Application.loadedLevel == 6 && PlayerPrefs.GetInt("cash") >= 90 && three != true)
+		if(Application.loadedLevel == 6 && PlayerPrefs.GetInt("cash") >= 90 && isLevel3Completed != true)
 		{
 			StartCoroutine("success");
 			score.gameObject.SetActive (true);
 			PlayerPrefs.SetInt("PocketMoney",PlayerPrefs.GetInt("PocketMoney") + 300);
 			score.text = "Total Score\n"+PlayerPrefs.GetInt("PocketMoney").ToString ();
-			three = true;
+			isLevel3Completed = true;
 		}
 
-		if(Application.loadedLevel == 7 && PlayerPrefs.GetInt("cash") >= 120 && four != true)
+		if(Application.loadedLevel == 7 && PlayerPrefs.GetInt("cash") >= 120 && isLevel4Completed != true)
 		{
 			StartCoroutine("success");
 			score.gameObject.SetActive (true);
 			PlayerPrefs.SetInt("PocketMoney",PlayerPrefs.GetInt("PocketMoney") + 300);
 			score.text = "Total Score\n"+PlayerPrefs.GetInt("PocketMoney").ToString ();
-			four = true;
+			isLevel4Completed = true;
 		}
 
-		if(Application.loadedLevel == 8 && PlayerPrefs.GetInt("cash") >= 150 && five != true)
+		if(Application.loadedLevel == 8 && PlayerPrefs.GetInt("cash") >= 150 && isLevel5Completed != true)
 		{
 			StartCoroutine("success");
 			score.gameObject.SetActive (true);
 			PlayerPrefs.SetInt("PocketMoney",PlayerPrefs.GetInt("PocketMoney") + 300);
 			score.text = "Total Score\n"+PlayerPrefs.GetInt("PocketMoney").ToString ();
-			five = true;
+			isLevel5Completed = true;
 		}
 
-		if(Application.loadedLevel == 9 && PlayerPrefs.GetInt("cash") >= 180 && a != true)
+		if(Application.loadedLevel == 9 && PlayerPrefs.GetInt("cash") >= 180 && isLevel6Completed != true)
 		{
 			StartCoroutine("success");
 			score.gameObject.SetActive (true);
 			PlayerPrefs.SetInt("PocketMoney",PlayerPrefs.GetInt("PocketMoney") + 300);
 			score.text = "Total Score\n"+PlayerPrefs.GetInt("PocketMoney").ToString ();
-			a = true;
+			isLevel6Completed = true;
 		}
 
-		if(Application.loadedLevel == 10 && PlayerPrefs.GetInt("cash") >= 210 && b != true)
+		if(Application.loadedLevel == 10 && PlayerPrefs.GetInt("cash") >= 210 && isLevel7Completed != true)
 		{
 			StartCoroutine("success");
 			score.gameObject.SetActive (true);
 			PlayerPrefs.SetInt("PocketMoney",PlayerPrefs.GetInt("PocketMoney") + 300);
 			score.text = "Total Score\n"+PlayerPrefs.GetInt("PocketMoney").ToString ();
-			b = true;
+			isLevel7Completed = true;
 		}
 
-		if(Application.loadedLevel == 11 && PlayerPrefs.GetInt("cash") >= 230 && c != true)
+		if(Application.loadedLevel == 11 && PlayerPrefs.GetInt("cash") >= 230 && isLevel8Completed != true)
 		{
 			StartCoroutine("success");
 			score.gameObject.SetActive (true);
 			PlayerPrefs.SetInt("PocketMoney",PlayerPrefs.GetInt("PocketMoney") + 300);
 			score.text = "Total Score\n"+PlayerPrefs.GetInt("PocketMoney").ToString ();
-			c = true;
+			isLevel8Completed = true;
 		}
 
-		if(Application.loadedLevel == 12 && PlayerPrefs.GetInt("cash") >= 270 && d != true)
+		if(Application.loadedLevel == 12 && PlayerPrefs.GetInt("cash") >= 270 && isLevel9Completed != true)
 		{
 			StartCoroutine("success");
 			score.gameObject.SetActive (true);
 			PlayerPrefs.SetInt("PocketMoney",PlayerPrefs.GetInt("PocketMoney") + 300);
 			score.text = "Total Score\n"+PlayerPrefs.GetInt("PocketMoney").ToString ();
-			d = true;
+			isLevel9Completed = true;
 		}
 
-		if(Application.loadedLevel == 13 && PlayerPrefs.GetInt("cash") >= 300 && e != true)
+		if(Application.loadedLevel == 13 && PlayerPrefs.GetInt("cash") >= 300 && isLevel10Completed != true)
 		{
 			StartCoroutine("success");
 			score.gameObject.SetActive (true);
 			PlayerPrefs.SetInt("PocketMoney",PlayerPrefs.GetInt("PocketMoney") + 300);
 			score.text = "Total Score\n"+PlayerPrefs.GetInt("PocketMoney").ToString ();
-			e = true;
+			isLevel10Completed = true;
 		}
 	}
 
