@@ -9,7 +9,7 @@ public class helli_run : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 			
-		Invoke ("RestTimeScale", 2f);
+		Invoke ("ResetTimeScale", 2f);
 
 		for (int i = 0; i < selected_player.Length; i++) {
 			if (i == PlayerPrefs.GetInt ("animals")) {
@@ -21,7 +21,7 @@ public class helli_run : MonoBehaviour {
 			}
 		}
 	}
-	void RestTimeScale () {
+	void ResetTimeScale () {
 		Time.timeScale = 1;
 	}
 	// Update is called once per frame
