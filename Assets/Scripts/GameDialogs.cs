@@ -105,11 +105,11 @@ using UnityEngine;
 		/// <summary>
 		/// True shows the pause dialog and hides the controls. False reverses both.
 		/// </summary>
-		public void Dia_Paused(bool a)
+		public void Dia_Paused(bool show)
 		{
-			paused.SetActive (a);
-			allBG.SetActive (a);
-			DisableVehControls(!a);	
+			paused.SetActive (show);
+			allBG.SetActive (show);
+			DisableVehControls(!show);	
 
 		}
 
@@ -146,16 +146,16 @@ using UnityEngine;
 		/// True enables the camera, timer and joystick. The health bar exists only in scenes 6 and
 		/// 7.
 		/// </summary>
-		public void DisableVehControls(bool a)
+		public void DisableVehControls(bool isOn)
 		{
-            CAMERA.SetActive(a);
-			timebg.SetActive(a);
-            joy_stick.SetActive(a);
+            CAMERA.SetActive(isOn);
+			timebg.SetActive(isOn);
+            joy_stick.SetActive(isOn);
 			
 
             if (Application.loadedLevel == 6 || Application.loadedLevel == 7)
             {
-                health.SetActive(a);
+                health.SetActive(isOn);
             }
 
 		}

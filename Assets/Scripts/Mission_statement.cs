@@ -9,7 +9,7 @@ using UnityEngine.UI;
 public class Mission_statement : MonoBehaviour {
     
     public GameObject[] controls;
-    int lvlNo, unLockedLvl, busNo, l;
+    int lvlNo, unLockedLvl, busNo, typedIndex;
     public static bool isTime=false;
 	// Use this for initialization
 	void Start () {
@@ -114,7 +114,7 @@ public class Mission_statement : MonoBehaviour {
     //mission panel typing
     public void StartMissionMessage(float showtime, string str)
     {
-        // l is not reset here, so a second call resumes from the last typed index.
+        // typedIndex is not reset here, so a second call resumes from the last typed index.
         isMissionTyping = false;
         StartCoroutine(MissionCorutine(showtime, str));
     }
@@ -137,12 +137,12 @@ public class Mission_statement : MonoBehaviour {
 
     public void missionOne(string st)
     {
-        if (l < st.Length)
+        if (typedIndex < st.Length)
         {
             // Reads mission1 but is bounded by st's length. Starter always passes mission1, so the
             // two match.
-            missionText.text += mission1[l];
-            l += 1;
+            missionText.text += mission1[typedIndex];
+            typedIndex += 1;
         }
         else
         {

@@ -19,7 +19,7 @@ public class UINController : MonoBehaviour
     private int levelNo;
     public Text score;
     private bool isMessageShown;
-    int i;
+    int viewIndex;
     bool view1, view2, view3, view4;
 
     // Use this for initialization
@@ -30,7 +30,7 @@ public class UINController : MonoBehaviour
         levelNo = PlayerPrefs.GetInt("levelNumber");
         scoreValue = PlayerPrefs.GetInt("cash");
         scoreText.text = PlayerPrefs.GetInt("cash").ToString();
-        i = 0;
+        viewIndex = 0;
         AdsManager.loadChartboostIntrestitial();
         AdsManager.showAdmobIntrestitial();
         AdsManager.loadAdmobIntrestitial();
@@ -49,34 +49,34 @@ public class UINController : MonoBehaviour
         {
             GameObject.FindWithTag("MainCamera").SendMessageUpwards("view1");
             view1 = false;
-            // Each applied view advances i, so taps cycle view1→view2→view3→view4→view1.
-            i++;
+            // Each applied view advances viewIndex, so taps cycle view1→view2→view3→view4→view1.
+            viewIndex++;
         }
 
         if (view2)
         {
             GameObject.FindWithTag("MainCamera").SendMessageUpwards("view2");
             view2 = false;
-            i++;
+            viewIndex++;
         }
 
         if (view3)
         {
             GameObject.FindWithTag("MainCamera").SendMessageUpwards("view3");
             view3 = false;
-            i++;
+            viewIndex++;
         }
 
         if (view4)
         {
             GameObject.FindWithTag("MainCamera").SendMessageUpwards("view4");
             view4 = false;
-            i++;
+            viewIndex++;
 
-            // The view4 branch is the only place i is reset to 0.
-            if (i == 4)
+            // The view4 branch is the only place viewIndex is reset to 0.
+            if (viewIndex == 4)
             {
-                i = 0;
+                viewIndex = 0;
             }
         }
 
@@ -234,30 +234,30 @@ public class UINController : MonoBehaviour
         Debug.Log("g");
     }
     /// <summary>
-    /// i picks which view comes next. It is applied on the next Update.
+    /// viewIndex picks which view comes next. It is applied on the next Update.
     /// </summary>
     public void OnCameraClick()
     {
-        if (i == 0)
+        if (viewIndex == 0)
         {
             view1 = true;
         }
 
-        if (i == 1)
+        if (viewIndex == 1)
         {
             view2 = true;
         }
 
-        if (i == 2)
+        if (viewIndex == 2)
         {
             view3 = true;
         }
-        if (i == 3) 
+        if (viewIndex == 3) 
         {
             view4 = true;
         }
 
-        Debug.Log(i);
+        Debug.Log(viewIndex);
     }
     public void OnRespawnClick()
     {

@@ -16,7 +16,7 @@ public class VehicleSelection : MonoBehaviour
 
 		public int count;
 		public Text money;
-		private float money1;
+		private float pocketMoney;
 		public int priceYellow = 500;
 		public int priceorange = 700;
 
@@ -106,8 +106,8 @@ public class VehicleSelection : MonoBehaviour
 			BuyMsg.text = "";
 		
 		
-			money1 = PlayerPrefs.GetInt ("PocketMoney");
-			money.text = "Earned Money= " + money1.ToString () + " Coins";
+			pocketMoney = PlayerPrefs.GetInt ("PocketMoney");
+			money.text = "Earned Money= " + pocketMoney.ToString () + " Coins";
 		}
 
 	}
