@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 using static Play;
 
-/// <summary>One test a job of the game, each driven through the host as a player would.</summary>
+/// <summary>One test for each part of the game, each driven through the host as a player would.</summary>
 public class GameTests
 {
 	[Fact]

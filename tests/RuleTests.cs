@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-/// <summary>The rules, branches and error paths that the jobs rest on.</summary>
+/// <summary>The rules, branches and error paths that the game's parts rest on.</summary>
 public class RuleTests
 {
 	[Fact]
